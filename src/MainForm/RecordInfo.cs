@@ -199,7 +199,7 @@ namespace dalroTix.MainForm
             String account = "";
             for (int i = 0; i < Strings.Length - 1; i++)
             {
-                String a = DecryptionStr.DESDeCode(Strings[i], DecryptionStr.DES_Key);
+                String a = DESDeCode(Strings[i], DES_Key);
                 account = account + a;
             }
             String[] sArray = account.Split(',');
@@ -323,7 +323,7 @@ namespace dalroTix.MainForm
             String account = "";
             for (int i = 0; i < Strings.Length - 1; i++)
             {
-                String a = DecryptionStr.DESDeCode(Strings[i], DecryptionStr.DES_Key);
+                String a = DESDeCode(Strings[i], DES_Key);
                 account = account + a;
             }
             String[] sArray = account.Split(',');

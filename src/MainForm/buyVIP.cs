@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace dalroTix.MainForm
+{
+    public partial class buyVIP : Form
+    {
+        public buyVIP()
+        {
+            InitializeComponent();
+        }
+    }
+}
