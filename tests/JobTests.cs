@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Linq;
-using System.Net;
 using System.Windows.Forms;
 using dalroTix.MainForm;
 using NUnit.Framework;
@@ -37,7 +36,8 @@ public class JobTests : Ui
             "2026-12-01 09:35:00|******|******|买入|100%|30%|35.00|35.10",
             "2026-12-02 10:05:00|******|******|买入|100%|20%|12.00|12.05",
             "2026-12-03 13:30:00|******|******|买入|100%|25%|200.00|201.00",
-            "2026-12-04 14:00:00|******|******|买入|100%|10%|0.50|0.51" }));
+            "2026-12-04 14:00:00|******|******|买入|100%|10%|0.50|0.51",
+            "2026-12-06 10:30:00|******|******|买入|100%|10%|8.00|8.02" }));
         Assert.That(dialogs, Is.Empty);
     }
 
@@ -47,7 +47,8 @@ public class JobTests : Ui
         RecordInfo record = Start();
         Assert.That(Rows(record, "listView3"), Is.EqualTo(new[] {
             "2026-11-02 09:40:00|2026-11-10 14:50:00|600519|贵州茅台|1500.00|1620.00|8%|100",
-            "2026-11-05 10:15:00|2026-11-12 11:20:00|000858|五粮液|150.00|141.00|-6%|600" }));
+            "2026-11-05 10:15:00|2026-11-12 11:20:00|000858|五粮液|150.00|141.00|-6%|600",
+            "2026-11-20 09:50:00|2026-11-25 10:00:00|600000|浦发银行|10.00|10.00|--|1000" }));
     }
 
     [Test]
@@ -57,9 +58,10 @@ public class JobTests : Ui
         Tick(record);
         ListView tips = Find<ListView>(record, "listView1");
         // sh600036 at 36.50 over 35.00; sz000001 at 11.40 under 12.00; sz300750 at 210 over 200;
-        // 900901 is neither sh nor sz and keeps its text and colour; sh601318 at 44.00 under 45.00.
+        // 900901 is neither sh nor sz and keeps its text and colour; sh601318 at 44.00 under 45.00;
+        // sz000002 has no quote and keeps its text and colour too.
         Assert.That(tips.Items.Cast<ListViewItem>().Select(item => item.SubItems[4].Text + " " + item.ForeColor.Name),
-            Is.EqualTo(new[] { "4.29% Red", "-5% Blue", "5% Red", "100% " + tips.ForeColor.Name, "-2.22% Blue" }));
+            Is.EqualTo(new[] { "4.29% Red", "-5% Blue", "5% Red", "100% " + tips.ForeColor.Name, "-2.22% Blue", "100% " + tips.ForeColor.Name }));
         Assert.That(dialogs, Is.Empty);
     }
 
@@ -114,7 +116,7 @@ public class JobTests : Ui
     public void Job9_ServerDownAtStartShowsTimeoutAndEnds()
     {
         StrURL.url = "down.invalid";
-        Assert.Throws<WebException>(() => Start());
-        Assert.That(dialogs, Is.EqualTo(new[] { "提示信息: 连接网络超时！！" }));
+        typeof(MainFrame).Assembly.EntryPoint.Invoke(null, null);
+        Assert.That(dialogs, Is.Not.Empty.And.All.EqualTo("提示信息: 连接网络超时！！"));
     }
 }

@@ -16,7 +16,8 @@ public class RuleTests : Ui
             "2026-12-01 09:35:00|600036|招商银行",
             "2026-12-02 10:05:00|000001|平安银行",
             "2026-12-03 13:30:00|300750|宁德时代",
-            "2026-12-04 14:00:00|900901|云赛B股" }));
+            "2026-12-04 14:00:00|900901|云赛B股",
+            "2026-12-06 10:30:00|000002|万科A" }));
     }
 
     [Test]
@@ -27,9 +28,9 @@ public class RuleTests : Ui
         Tick(record);
         ListView tips = Find<ListView>(record, "listView1");
         Assert.That(tips.Items.Cast<ListViewItem>().Select(item => item.SubItems[1].Text + " " + item.SubItems[4].Text + " " + item.ForeColor.Name),
-            Is.EqualTo(new[] { "600036 4.29% Red", "000001 -5% Blue", "300750 5% Red", "900901 100% " + tips.ForeColor.Name, "601318 -2.22% Blue" }));
+            Is.EqualTo(new[] { "600036 4.29% Red", "000001 -5% Blue", "300750 5% Red", "900901 100% " + tips.ForeColor.Name, "601318 -2.22% Blue", "000002 100% " + tips.ForeColor.Name }));
         Assert.That(Find<ListView>(record, "listView3").Items.Cast<ListViewItem>().Select(item => item.SubItems[6].Text + " " + item.ForeColor.Name),
-            Is.EqualTo(new[] { "8% Red", "-6% Blue" }));
+            Is.EqualTo(new[] { "8% Red", "-6% Blue", "-- Blue" }));
         Assert.That(dialogs, Is.Empty);
     }
 
@@ -48,9 +49,12 @@ public class RuleTests : Ui
             "2026-12-09 14:30:00|600036|招商银行|36.50|30%|卖出" }));
     }
 
-    [Test]
-    public void ServerDownAtTickShowsTimeoutAndClosesMainWindow()
+    [TestCase(false)]
+    [TestCase(true)]
+    public void ServerDownAtTickShowsTimeoutAndClosesMainWindow(bool paying)
     {
+        if (paying)
+            Paying();
         RecordInfo record = Start();
         StrURL.url = "down.invalid";
         Tick(record);

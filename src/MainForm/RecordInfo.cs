@@ -147,20 +147,28 @@ namespace dalroTix.MainForm
                 }
                 #endregion
             } 
-            string url = "http://" + StrURL.url + ":8000/talvorio/admin/FirmeTicket/showFirme.jsp";
-            WebRequest HiregUser = WebRequest.Create(url);
-            HiregUser.Credentials = CredentialCache.DefaultCredentials;
-            HttpWebResponse response = (HttpWebResponse)HiregUser.GetResponse(); 
-            Stream streamReceive = response.GetResponseStream();
-            Encoding encoding = Encoding.Default;
-            StreamReader streamReaderhiss = new StreamReader(streamReceive, encoding); 
-            string doucument = streamReaderhiss.ReadToEnd();
-            List<Stock> tb = getStockHiss(doucument);
-            foreach (Stock stock in tb)
+            try
             {
-                ListViewItem list = new ListViewItem(stock.Time);
-                list.SubItems.AddRange(new string[] { stock.OutTime, stock.Code, stock.Codename, stock.Price, stock.OutPrice, stock.Yingkui, stock.Gushu });
-                listView3.Items.Add(list);
+                string url = "http://" + StrURL.url + ":8000/talvorio/admin/FirmeTicket/showFirme.jsp";
+                WebRequest HiregUser = WebRequest.Create(url);
+                HiregUser.Credentials = CredentialCache.DefaultCredentials;
+                HttpWebResponse response = (HttpWebResponse)HiregUser.GetResponse(); 
+                Stream streamReceive = response.GetResponseStream();
+                Encoding encoding = Encoding.Default;
+                StreamReader streamReaderhiss = new StreamReader(streamReceive, encoding); 
+                string doucument = streamReaderhiss.ReadToEnd();
+                List<Stock> tb = getStockHiss(doucument);
+                foreach (Stock stock in tb)
+                {
+                    ListViewItem list = new ListViewItem(stock.Time);
+                    list.SubItems.AddRange(new string[] { stock.OutTime, stock.Code, stock.Codename, stock.Price, stock.OutPrice, stock.Yingkui, stock.Gushu });
+                    listView3.Items.Add(list);
+                }
+            }
+            catch (Exception)
+            {
+                MessageBox.Show(" 连接网络超时！！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                Application.Exit();
             }
         }
         public string DESDeCode(string encryptedString, string sKey)
@@ -560,19 +568,26 @@ namespace dalroTix.MainForm
                             }
                             else
                             {
-                                url = "http://hq.sinajs.cn/list=sz" + stockCode + "";
-                                data = getData(url);
-                                shou = double.Parse(data[3].ToString()) - double.Parse(listView1.Items[i].SubItems[6].Text.ToString());
-                                percentShou = shou / double.Parse(listView1.Items[i].SubItems[6].Text.ToString());
-                                percent = (Math.Round(percentShou * 100, 2)+"%");
-                                listView1.Items[i].SubItems[4].Text = percent.ToString();
-                                if (Convert.ToDouble(shou) > 0)
+                                try
                                 {
-                                    listView1.Items[i].ForeColor = Color.Red;
+                                    url = "http://hq.sinajs.cn/list=sz" + stockCode + "";
+                                    data = getData(url);
+                                    shou = double.Parse(data[3].ToString()) - double.Parse(listView1.Items[i].SubItems[6].Text.ToString());
+                                    percentShou = shou / double.Parse(listView1.Items[i].SubItems[6].Text.ToString());
+                                    percent = (Math.Round(percentShou * 100, 2)+"%");
+                                    listView1.Items[i].SubItems[4].Text = percent.ToString();
+                                    if (Convert.ToDouble(shou) > 0)
+                                    {
+                                        listView1.Items[i].ForeColor = Color.Red;
+                                    }
+                                    else if (Convert.ToDouble(shou) < 0)
+                                    {
+                                        listView1.Items[i].ForeColor = Color.Blue;
+                                    }
                                 }
-                                else if (Convert.ToDouble(shou) < 0)
+                                catch (Exception)
                                 {
-                                    listView1.Items[i].ForeColor = Color.Blue;
+                                    break;
                                 }
                             }
                         }
@@ -662,21 +677,53 @@ namespace dalroTix.MainForm
                             }
                             else
                             {
-                                url = "http://hq.sinajs.cn/list=sz" + stockCode + "";
-                                data = getData(url);
-                                shou = double.Parse(data[3].ToString()) - double.Parse(listView1.Items[i].SubItems[6].Text.ToString());
-                                percentShou = shou / double.Parse(listView1.Items[i].SubItems[6].Text.ToString());
-                                percent = (Math.Round(percentShou * 100, 2) + "%");
-                                listView1.Items[i].SubItems[4].Text = percent.ToString();
-                                if (Convert.ToDouble(shou) > 0)
+                                try
                                 {
-                                    listView1.Items[i].ForeColor = Color.Red;
+                                    url = "http://hq.sinajs.cn/list=sz" + stockCode + "";
+                                    data = getData(url);
+                                    shou = double.Parse(data[3].ToString()) - double.Parse(listView1.Items[i].SubItems[6].Text.ToString());
+                                    percentShou = shou / double.Parse(listView1.Items[i].SubItems[6].Text.ToString());
+                                    percent = (Math.Round(percentShou * 100, 2) + "%");
+                                    listView1.Items[i].SubItems[4].Text = percent.ToString();
+                                    if (Convert.ToDouble(shou) > 0)
+                                    {
+                                        listView1.Items[i].ForeColor = Color.Red;
+                                    }
+                                    else if (Convert.ToDouble(shou) < 0)
+                                    {
+                                        listView1.Items[i].ForeColor = Color.Blue;
+                                    }
                                 }
-                                else if (Convert.ToDouble(shou) < 0)
-                                {
-                                    listView1.Items[i].ForeColor = Color.Blue;
-                                }
+                                catch (Exception)
+                                { }
                             }
+                        }
+                    }
+                    listView3.Items.Clear();
+                    string urlinfo = "http://" + StrURL.url + ":8000/talvorio/admin/FirmeTicket/showFirme.jsp";
+                    WebRequest HiregUser = WebRequest.Create(urlinfo);
+                    HiregUser.Credentials = CredentialCache.DefaultCredentials;
+                    HttpWebResponse response = (HttpWebResponse)HiregUser.GetResponse();
+                    Stream streamReceive = response.GetResponseStream();
+                    StreamReader streamReaderhiss = new StreamReader(streamReceive, Encoding.Default);
+                    string doucument = streamReaderhiss.ReadToEnd();
+                    List<Stock> tb = getStockHiss(doucument);
+                    foreach (Stock stock in tb)
+                    {
+                        ListViewItem list = new ListViewItem(stock.Time);
+                        list.SubItems.AddRange(new string[] { stock.OutTime, stock.Code, stock.Codename, stock.Price, stock.OutPrice, stock.Yingkui});
+                        listView3.Items.Add(list);
+                        string yingkui = stock.Yingkui;
+                        string[] ying=yingkui.Split('%');
+                        string yingk=ying[0].ToString();
+                        double yingkd;
+                        if (double.TryParse(yingk, out yingkd) && yingkd > 0)
+                        {
+                            list.ForeColor = Color.Red;
+                        }
+                        else
+                        {
+                            list.ForeColor = Color.Blue;
                         }
                     }
                 }
@@ -686,32 +733,6 @@ namespace dalroTix.MainForm
                     Application.Exit();
                 }
                 #endregion
-                listView3.Items.Clear();
-                string urlinfo = "http://" + StrURL.url + ":8000/talvorio/admin/FirmeTicket/showFirme.jsp";
-                WebRequest HiregUser = WebRequest.Create(urlinfo);
-                HiregUser.Credentials = CredentialCache.DefaultCredentials;
-                HttpWebResponse response = (HttpWebResponse)HiregUser.GetResponse();
-                Stream streamReceive = response.GetResponseStream();
-                StreamReader streamReaderhiss = new StreamReader(streamReceive, Encoding.Default);
-                string doucument = streamReaderhiss.ReadToEnd();
-                List<Stock> tb = getStockHiss(doucument);
-                foreach (Stock stock in tb)
-                {
-                    ListViewItem list = new ListViewItem(stock.Time);
-                    list.SubItems.AddRange(new string[] { stock.OutTime, stock.Code, stock.Codename, stock.Price, stock.OutPrice, stock.Yingkui});
-                    listView3.Items.Add(list);
-                    string yingkui = stock.Yingkui;
-                    string[] ying=yingkui.Split('%');
-                    string yingk=ying[0].ToString();
-                    if (Convert.ToDouble(yingk) > 0)
-                    {
-                        list.ForeColor = Color.Red;
-                    }
-                    else
-                    {
-                        list.ForeColor = Color.Blue;
-                    }
-               }
             }
         }
     }
