@@ -30,10 +30,6 @@ class Program
             string body = Answer(request, response);
             Console.WriteLine(request.RawUrl + " " + response.StatusCode);
             byte[] bytes = Encoding.UTF8.GetBytes(body ?? "");
-            // Chunked, and the connection closed after: Mono frees the connection of a response that
-            // dalroTix reads to the end but never closes only when the server closes it.
-            response.SendChunked = true;
-            response.KeepAlive = false;
             response.ContentType = "text/html; charset=utf-8";
             response.OutputStream.Write(bytes, 0, bytes.Length);
             response.Close();

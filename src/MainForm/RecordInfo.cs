@@ -40,6 +40,7 @@ namespace dalroTix.MainForm
                     Stream Hisrecordstreaminfo = stockrecordinfo.GetResponseStream();
                     StreamReader reaHiRecordtreamref = new StreamReader(Hisrecordstreaminfo, Encoding.Default);
                     string Response = reaHiRecordtreamref.ReadToEnd().Trim();
+                    stockrecordinfo.Close();
                     String[] Strings = Response.Split('|');
                     String account = "";
                     for (int i = 0; i < Strings.Length - 1; i++)
@@ -99,6 +100,7 @@ namespace dalroTix.MainForm
                     Stream Hisrecordstreaminfo = stockrecordinfo.GetResponseStream();
                     StreamReader reaHiRecordtreamref = new StreamReader(Hisrecordstreaminfo, Encoding.Default);
                     string Response = reaHiRecordtreamref.ReadToEnd().Trim();
+                    stockrecordinfo.Close();
                     String[] Strings = Response.Split('|');
                     String account = "";
                     for (int i = 0; i < Strings.Length - 1; i++)
@@ -157,6 +159,7 @@ namespace dalroTix.MainForm
                 Encoding encoding = Encoding.Default;
                 StreamReader streamReaderhiss = new StreamReader(streamReceive, encoding); 
                 string doucument = streamReaderhiss.ReadToEnd();
+                response.Close();
                 List<Stock> tb = getStockHiss(doucument);
                 foreach (Stock stock in tb)
                 {
@@ -290,6 +293,7 @@ namespace dalroTix.MainForm
                     Encoding encoding = Encoding.Default;
                     StreamReader streamReaderinfo = new StreamReader(streamReceive, encoding);
                     responseFromServerinfo = streamReaderinfo.ReadToEnd().Trim();
+                    response.Close();
                     List<Stock> tb = getStockHiinfo(responseFromServerinfo);
                     foreach (Stock stock in tb)
                     {
@@ -377,6 +381,7 @@ namespace dalroTix.MainForm
                 Encoding encoding = Encoding.Default;
                 StreamReader streamReaderinfo = new StreamReader(streamReceive, encoding);
                 responseFromServerinfo = streamReaderinfo.ReadToEnd().Trim();
+                response.Close();
                 List<Stock> tb = getStockHiinfo(responseFromServerinfo);
                 foreach (Stock stock in tb)
                 {
@@ -497,6 +502,7 @@ namespace dalroTix.MainForm
                     Stream Hisrecordstreaminfo = stockrecordinfo.GetResponseStream();
                     StreamReader reaHiRecordtreamref = new StreamReader(Hisrecordstreaminfo, Encoding.Default);
                     string Response = reaHiRecordtreamref.ReadToEnd().Trim();
+                    stockrecordinfo.Close();
                     String[] Strings = Response.Split('|');
                     String account = "";
                     for (int i = 0; i < Strings.Length - 1; i++)
@@ -611,6 +617,7 @@ namespace dalroTix.MainForm
                     Stream Hisrecordstreaminfo = stockrecordinfo.GetResponseStream();
                     StreamReader reaHiRecordtreamref = new StreamReader(Hisrecordstreaminfo, Encoding.Default);
                     string Response = reaHiRecordtreamref.ReadToEnd().Trim();
+                    stockrecordinfo.Close();
                     String[] Strings = Response.Split('|');
                     String account = "";
                     for (int i = 0; i < Strings.Length - 1; i++)
@@ -707,6 +714,7 @@ namespace dalroTix.MainForm
                     Stream streamReceive = response.GetResponseStream();
                     StreamReader streamReaderhiss = new StreamReader(streamReceive, Encoding.Default);
                     string doucument = streamReaderhiss.ReadToEnd();
+                    response.Close();
                     List<Stock> tb = getStockHiss(doucument);
                     foreach (Stock stock in tb)
                     {
