@@ -97,7 +97,7 @@ public class JobTests : Ui
         ClickRow(record, "listView2", 3);
         StockForm form = Application.OpenForms.OfType<StockForm>().Single();
         Assert.That(form.Visible);
-        Assert.That(Rows(form, "listView1"), Is.EqualTo(new[] { "2026-11-10 14:50:00|600519|贵州茅台|1620.00|卖出" }));
+        Assert.That(Rows(form, "listView1"), Is.EqualTo(new[] { "2026-11-10 14:50:00|600519|贵州茅台|1620.00|40%" }));
     }
 
     [Test]

@@ -428,7 +428,7 @@ namespace dalroTix.MainForm
                 String time = listView2.Items[selectedIndex].SubItems[0].Text.ToString().Trim();
                 String name = listView2.Items[selectedIndex].SubItems[2].Text.ToString().Trim();
                 String price = listView2.Items[selectedIndex].SubItems[3].Text.ToString().Trim();
-                String percent = listView2.Items[selectedIndex].SubItems[5].Text.ToString().Trim();
+                String percent = listView2.Items[selectedIndex].SubItems[4].Text.ToString().Trim();
                 Stock sts = new Stock();
                 sts.Time = time;
                 sts.Code = code;

@@ -76,7 +76,7 @@ namespace dalroTix.MainForm
             // 
             // columnHeader5
             // 
-            this.columnHeader5.Text = "提示类型";
+            this.columnHeader5.Text = "成交仓位";
             this.columnHeader5.Width = 80;
             // 
             // StockForm
