@@ -243,8 +243,7 @@ namespace dalroTix.MainForm
             {
                 try
                 {
-                    String stockCode = listView1.SelectedItems[0].Index.ToString();
-                    int selectedIndex = int.Parse(stockCode);
+                    int selectedIndex = listView1.SelectedItems[0].Index;
                     String s = listView1.Items[selectedIndex].SubItems[1].Text.ToString().Trim();
                     String time = listView1.Items[selectedIndex].SubItems[0].Text.ToString().Trim();
                     String codename = listView1.Items[selectedIndex].SubItems[2].Text.ToString().Trim();
@@ -270,8 +269,7 @@ namespace dalroTix.MainForm
                 #region try{}
                 try
                 {
-                    String stockCode = listView1.SelectedItems[0].Index.ToString();
-                    int selectedIndex = int.Parse(stockCode);
+                    int selectedIndex = listView1.SelectedItems[0].Index;
                     String s = listView1.Items[selectedIndex].SubItems[1].Text.ToString().Trim();
                     String time = listView1.Items[selectedIndex].SubItems[0].Text.ToString().Trim();
                     String codename = listView1.Items[selectedIndex].SubItems[2].Text.ToString().Trim();
@@ -363,8 +361,7 @@ namespace dalroTix.MainForm
         {
             try
             {
-                String stockCode = listView3.SelectedItems[0].Index.ToString();
-                int selectedIndex = int.Parse(stockCode);
+                int selectedIndex = listView3.SelectedItems[0].Index;
                 String stockscode = listView3.Items[selectedIndex].SubItems[2].Text.ToString().Trim();
                 String time = listView3.Items[selectedIndex].SubItems[0].Text.ToString().Trim();
                 String states = time.Replace(' ', ',');
@@ -422,8 +419,7 @@ namespace dalroTix.MainForm
                 ImageList imgListView1 = new ImageList();
                 imgListView1.ImageSize = new Size(2, 20);
                 listView2.SmallImageList = imgListView1;
-                String stockCode = listView2.SelectedItems[0].Index.ToString();
-                int selectedIndex = int.Parse(stockCode);
+                int selectedIndex = listView2.SelectedItems[0].Index;
                 String code = listView2.Items[selectedIndex].SubItems[1].Text.ToString().Trim();
                 String time = listView2.Items[selectedIndex].SubItems[0].Text.ToString().Trim();
                 String name = listView2.Items[selectedIndex].SubItems[2].Text.ToString().Trim();
