@@ -34,13 +34,13 @@ namespace dalroTix.MainForm
                 #region
                 try
                 {
-                    WebRequest stockRecordInfo2 = WebRequest.Create("http://" + StrURL.url + ":8000/talvorio/admin/showBuyFirmeTicket.jsp"); 
-                    stockRecordInfo2.Credentials = CredentialCache.DefaultCredentials;
-                    HttpWebResponse stockrecordinfo = (HttpWebResponse)stockRecordInfo2.GetResponse();
-                    Stream Hisrecordstreaminfo = stockrecordinfo.GetResponseStream();
-                    StreamReader reaHiRecordtreamref = new StreamReader(Hisrecordstreaminfo, Encoding.Default);
-                    string Response = reaHiRecordtreamref.ReadToEnd().Trim();
-                    stockrecordinfo.Close();
+                    WebRequest stockRecordRequest = WebRequest.Create("http://" + StrURL.url + ":8000/talvorio/admin/showBuyFirmeTicket.jsp"); 
+                    stockRecordRequest.Credentials = CredentialCache.DefaultCredentials;
+                    HttpWebResponse stockRecordResponse = (HttpWebResponse)stockRecordRequest.GetResponse();
+                    Stream stockRecordStream = stockRecordResponse.GetResponseStream();
+                    StreamReader stockRecordReader = new StreamReader(stockRecordStream, Encoding.Default);
+                    string Response = stockRecordReader.ReadToEnd().Trim();
+                    stockRecordResponse.Close();
                     String[] Strings = Response.Split('|');
                     String account = "";
                     for (int i = 0; i < Strings.Length - 1; i++)
@@ -94,13 +94,13 @@ namespace dalroTix.MainForm
                 #region
                 try
                 {
-                    WebRequest stockRecordInfo2 = WebRequest.Create("http://" + StrURL.url + ":8000/talvorio/admin/showBuyFirmeTicket.jsp"); 
-                    stockRecordInfo2.Credentials = CredentialCache.DefaultCredentials;
-                    HttpWebResponse stockrecordinfo = (HttpWebResponse)stockRecordInfo2.GetResponse();
-                    Stream Hisrecordstreaminfo = stockrecordinfo.GetResponseStream();
-                    StreamReader reaHiRecordtreamref = new StreamReader(Hisrecordstreaminfo, Encoding.Default);
-                    string Response = reaHiRecordtreamref.ReadToEnd().Trim();
-                    stockrecordinfo.Close();
+                    WebRequest stockRecordRequest = WebRequest.Create("http://" + StrURL.url + ":8000/talvorio/admin/showBuyFirmeTicket.jsp"); 
+                    stockRecordRequest.Credentials = CredentialCache.DefaultCredentials;
+                    HttpWebResponse stockRecordResponse = (HttpWebResponse)stockRecordRequest.GetResponse();
+                    Stream stockRecordStream = stockRecordResponse.GetResponseStream();
+                    StreamReader stockRecordReader = new StreamReader(stockRecordStream, Encoding.Default);
+                    string Response = stockRecordReader.ReadToEnd().Trim();
+                    stockRecordResponse.Close();
                     String[] Strings = Response.Split('|');
                     String account = "";
                     for (int i = 0; i < Strings.Length - 1; i++)
@@ -152,9 +152,9 @@ namespace dalroTix.MainForm
             try
             {
                 string url = "http://" + StrURL.url + ":8000/talvorio/admin/FirmeTicket/showFirme.jsp";
-                WebRequest HiregUser = WebRequest.Create(url);
-                HiregUser.Credentials = CredentialCache.DefaultCredentials;
-                HttpWebResponse response = (HttpWebResponse)HiregUser.GetResponse(); 
+                WebRequest request = WebRequest.Create(url);
+                request.Credentials = CredentialCache.DefaultCredentials;
+                HttpWebResponse response = (HttpWebResponse)request.GetResponse(); 
                 Stream streamReceive = response.GetResponseStream();
                 Encoding encoding = Encoding.Default;
                 StreamReader streamReaderhiss = new StreamReader(streamReceive, encoding); 
@@ -284,9 +284,9 @@ namespace dalroTix.MainForm
                     imgListView1.ImageSize = new Size(2, 20);
                     listView1.SmallImageList = imgListView1;
                     string url = "http://" + StrURL.url + ":8000/talvorio/RecordInfo.jsp?timestate=" + states + "";
-                    WebRequest HiregUser = WebRequest.Create(url);
-                    HiregUser.Credentials = CredentialCache.DefaultCredentials;
-                    HttpWebResponse response = (HttpWebResponse)HiregUser.GetResponse();
+                    WebRequest request = WebRequest.Create(url);
+                    request.Credentials = CredentialCache.DefaultCredentials;
+                    HttpWebResponse response = (HttpWebResponse)request.GetResponse();
                     Stream streamReceive = response.GetResponseStream();
                     Encoding encoding = Encoding.Default;
                     StreamReader streamReaderinfo = new StreamReader(streamReceive, encoding);
@@ -371,9 +371,9 @@ namespace dalroTix.MainForm
                 imgListView1.ImageSize = new Size(2, 20);
                 listView3.SmallImageList = imgListView1;
                 string url = "http://" + StrURL.url + ":8000/talvorio/RecordInfo.jsp?timestate=" + states + "";
-                WebRequest HiregUser = WebRequest.Create(url);
-                HiregUser.Credentials = CredentialCache.DefaultCredentials;
-                HttpWebResponse response = (HttpWebResponse)HiregUser.GetResponse();
+                WebRequest request = WebRequest.Create(url);
+                request.Credentials = CredentialCache.DefaultCredentials;
+                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
                 Stream streamReceive = response.GetResponseStream();
                 Encoding encoding = Encoding.Default;
                 StreamReader streamReaderinfo = new StreamReader(streamReceive, encoding);
@@ -492,13 +492,13 @@ namespace dalroTix.MainForm
                 #region
                 try
                 {
-                    WebRequest stockRecordInfo2 = WebRequest.Create("http://" + StrURL.url + ":8000/talvorio/admin/showBuyFirmeTicket.jsp");
-                    stockRecordInfo2.Credentials = CredentialCache.DefaultCredentials;
-                    HttpWebResponse stockrecordinfo = (HttpWebResponse)stockRecordInfo2.GetResponse();
-                    Stream Hisrecordstreaminfo = stockrecordinfo.GetResponseStream();
-                    StreamReader reaHiRecordtreamref = new StreamReader(Hisrecordstreaminfo, Encoding.Default);
-                    string Response = reaHiRecordtreamref.ReadToEnd().Trim();
-                    stockrecordinfo.Close();
+                    WebRequest stockRecordRequest = WebRequest.Create("http://" + StrURL.url + ":8000/talvorio/admin/showBuyFirmeTicket.jsp");
+                    stockRecordRequest.Credentials = CredentialCache.DefaultCredentials;
+                    HttpWebResponse stockRecordResponse = (HttpWebResponse)stockRecordRequest.GetResponse();
+                    Stream stockRecordStream = stockRecordResponse.GetResponseStream();
+                    StreamReader stockRecordReader = new StreamReader(stockRecordStream, Encoding.Default);
+                    string Response = stockRecordReader.ReadToEnd().Trim();
+                    stockRecordResponse.Close();
                     String[] Strings = Response.Split('|');
                     String account = "";
                     for (int i = 0; i < Strings.Length - 1; i++)
@@ -607,13 +607,13 @@ namespace dalroTix.MainForm
                 #region
                 try
                 {
-                    WebRequest stockRecordInfo2 = WebRequest.Create("http://" + StrURL.url + ":8000/talvorio/admin/showBuyFirmeTicket.jsp");
-                    stockRecordInfo2.Credentials = CredentialCache.DefaultCredentials;
-                    HttpWebResponse stockrecordinfo = (HttpWebResponse)stockRecordInfo2.GetResponse();
-                    Stream Hisrecordstreaminfo = stockrecordinfo.GetResponseStream();
-                    StreamReader reaHiRecordtreamref = new StreamReader(Hisrecordstreaminfo, Encoding.Default);
-                    string Response = reaHiRecordtreamref.ReadToEnd().Trim();
-                    stockrecordinfo.Close();
+                    WebRequest stockRecordRequest = WebRequest.Create("http://" + StrURL.url + ":8000/talvorio/admin/showBuyFirmeTicket.jsp");
+                    stockRecordRequest.Credentials = CredentialCache.DefaultCredentials;
+                    HttpWebResponse stockRecordResponse = (HttpWebResponse)stockRecordRequest.GetResponse();
+                    Stream stockRecordStream = stockRecordResponse.GetResponseStream();
+                    StreamReader stockRecordReader = new StreamReader(stockRecordStream, Encoding.Default);
+                    string Response = stockRecordReader.ReadToEnd().Trim();
+                    stockRecordResponse.Close();
                     String[] Strings = Response.Split('|');
                     String account = "";
                     for (int i = 0; i < Strings.Length - 1; i++)
@@ -704,9 +704,9 @@ namespace dalroTix.MainForm
                     }
                     listView3.Items.Clear();
                     string urlinfo = "http://" + StrURL.url + ":8000/talvorio/admin/FirmeTicket/showFirme.jsp";
-                    WebRequest HiregUser = WebRequest.Create(urlinfo);
-                    HiregUser.Credentials = CredentialCache.DefaultCredentials;
-                    HttpWebResponse response = (HttpWebResponse)HiregUser.GetResponse();
+                    WebRequest request = WebRequest.Create(urlinfo);
+                    request.Credentials = CredentialCache.DefaultCredentials;
+                    HttpWebResponse response = (HttpWebResponse)request.GetResponse();
                     Stream streamReceive = response.GetResponseStream();
                     StreamReader streamReaderhiss = new StreamReader(streamReceive, Encoding.Default);
                     string doucument = streamReaderhiss.ReadToEnd();
