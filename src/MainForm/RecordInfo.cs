@@ -249,8 +249,8 @@ namespace dalroTix.MainForm
                     String codename = listView1.Items[selectedIndex].SubItems[2].Text.ToString().Trim();
                     String tipid = listView1.Items[selectedIndex].SubItems[3].Text.ToString().Trim();
                     String yingkui = listView1.Items[selectedIndex].SubItems[4].Text.ToString().Trim();
-                    String cengwei = listView1.Items[selectedIndex].SubItems[6].Text.ToString().Trim();
-                    String realprice = listView1.Items[selectedIndex].SubItems[5].Text.ToString().Trim();
+                    String buyprice = listView1.Items[selectedIndex].SubItems[6].Text.ToString().Trim();
+                    String cangwei = listView1.Items[selectedIndex].SubItems[5].Text.ToString().Trim();
                     String states = time.Replace(' ', ',');
                     listView2.Items.Clear();
                     ImageList imgListView1 = new ImageList();
@@ -275,8 +275,8 @@ namespace dalroTix.MainForm
                     String codename = listView1.Items[selectedIndex].SubItems[2].Text.ToString().Trim();
                     String tipid = listView1.Items[selectedIndex].SubItems[3].Text.ToString().Trim();
                     String yingkui = listView1.Items[selectedIndex].SubItems[4].Text.ToString().Trim();
-                    String cengwei = listView1.Items[selectedIndex].SubItems[6].Text.ToString().Trim();
-                    String realprice=listView1.Items[selectedIndex].SubItems[5].Text.ToString().Trim();
+                    String buyprice = listView1.Items[selectedIndex].SubItems[6].Text.ToString().Trim();
+                    String cangwei=listView1.Items[selectedIndex].SubItems[5].Text.ToString().Trim();
                     String states = time.Replace(' ', ',');
                     this.stockCode.Text = s; 
                     listView2.Items.Clear();
@@ -298,25 +298,25 @@ namespace dalroTix.MainForm
                         if (stock.Tipid.Equals("5"))
                         {
                             ListViewItem list = new ListViewItem(stock.Time);
-                            list.SubItems.AddRange(new string[] { stock.Code, stock.Codename, stock.Price, realprice, "买入" });
+                            list.SubItems.AddRange(new string[] { stock.Code, stock.Codename, stock.Price, cangwei, "买入" });
                             listView2.Items.Add(list);
                         }
                         else if (stock.Tipid.Equals("2"))
                         {
                             ListViewItem list = new ListViewItem(stock.Time);
-                            list.SubItems.AddRange(new string[] { stock.Code, stock.Codename, stock.Price, realprice, "补仓" });
+                            list.SubItems.AddRange(new string[] { stock.Code, stock.Codename, stock.Price, cangwei, "补仓" });
                             listView2.Items.Add(list);
                         }
                         else if (stock.Tipid.Equals("3"))
                         {
                             ListViewItem list = new ListViewItem(stock.OutTime);
-                            list.SubItems.AddRange(new string[] { stock.Code, stock.Codename, stock.Price, realprice, "卖出" });
+                            list.SubItems.AddRange(new string[] { stock.Code, stock.Codename, stock.Price, cangwei, "卖出" });
                             listView2.Items.Add(list);
                         }
                         else if (stock.Tipid.Equals("4"))
                         {
                             ListViewItem list = new ListViewItem(stock.OutTime);
-                            list.SubItems.AddRange(new string[] { stock.Code, stock.Codename, stock.Price, realprice, "减仓" });
+                            list.SubItems.AddRange(new string[] { stock.Code, stock.Codename, stock.Price, cangwei, "减仓" });
                             listView2.Items.Add(list);
                         }
                     }
