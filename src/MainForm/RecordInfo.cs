@@ -554,11 +554,11 @@ namespace dalroTix.MainForm
                                     percentShou = shou / double.Parse(listView1.Items[i].SubItems[6].Text.ToString());
                                     percent = (Math.Round(percentShou * 100, 2)+"%");
                                     listView1.Items[i].SubItems[4].Text = percent.ToString();
-                                    if (Convert.ToDouble(shou) > 0)
+                                    if (shou > 0)
                                     {
                                         listView1.Items[i].ForeColor = Color.Red;
                                     }
-                                    else if (Convert.ToDouble(shou) < 0)
+                                    else if (shou < 0)
                                     {
                                         listView1.Items[i].ForeColor = Color.Blue;
                                     }
@@ -578,11 +578,11 @@ namespace dalroTix.MainForm
                                     percentShou = shou / double.Parse(listView1.Items[i].SubItems[6].Text.ToString());
                                     percent = (Math.Round(percentShou * 100, 2)+"%");
                                     listView1.Items[i].SubItems[4].Text = percent.ToString();
-                                    if (Convert.ToDouble(shou) > 0)
+                                    if (shou > 0)
                                     {
                                         listView1.Items[i].ForeColor = Color.Red;
                                     }
-                                    else if (Convert.ToDouble(shou) < 0)
+                                    else if (shou < 0)
                                     {
                                         listView1.Items[i].ForeColor = Color.Blue;
                                     }
@@ -666,11 +666,11 @@ namespace dalroTix.MainForm
                                     percentShou = shou / double.Parse(listView1.Items[i].SubItems[6].Text.ToString());
                                     percent = (Math.Round(percentShou * 100, 2) + "%");
                                     listView1.Items[i].SubItems[4].Text = percent.ToString();
-                                    if (Convert.ToDouble(shou) > 0)
+                                    if (shou > 0)
                                     {
                                         listView1.Items[i].ForeColor = Color.Red;
                                     }
-                                    else if (Convert.ToDouble(shou) < 0)
+                                    else if (shou < 0)
                                     {
                                         listView1.Items[i].ForeColor = Color.Blue;
                                     }
@@ -688,11 +688,11 @@ namespace dalroTix.MainForm
                                     percentShou = shou / double.Parse(listView1.Items[i].SubItems[6].Text.ToString());
                                     percent = (Math.Round(percentShou * 100, 2) + "%");
                                     listView1.Items[i].SubItems[4].Text = percent.ToString();
-                                    if (Convert.ToDouble(shou) > 0)
+                                    if (shou > 0)
                                     {
                                         listView1.Items[i].ForeColor = Color.Red;
                                     }
-                                    else if (Convert.ToDouble(shou) < 0)
+                                    else if (shou < 0)
                                     {
                                         listView1.Items[i].ForeColor = Color.Blue;
                                     }
