@@ -9,7 +9,7 @@ using StockVip;
 public class JobTests : Ui
 {
     [Test]
-    public void Job1_StartOpensMainWindowWithRecordInfoFillingIt()
+    public void StartOpensMainWindowWithRecordInfoFillingIt()
     {
         Control panel = null;
         bool listsShown = false;
@@ -29,7 +29,7 @@ public class JobTests : Ui
     }
 
     [Test]
-    public void Job2_CurrentTipsListedMaskedForEndedTerm()
+    public void CurrentTipsListedMaskedForEndedTerm()
     {
         RecordInfo record = Start();
         Assert.That(Rows(record, "listView1"), Is.EqualTo(new[] {
@@ -42,7 +42,7 @@ public class JobTests : Ui
     }
 
     [Test]
-    public void Job3_ClosedPositionsListed()
+    public void ClosedPositionsListed()
     {
         RecordInfo record = Start();
         Assert.That(Rows(record, "listView3"), Is.EqualTo(new[] {
@@ -52,7 +52,7 @@ public class JobTests : Ui
     }
 
     [Test]
-    public void Job4_TickWritesProfitAgainstCostRedAboveBlueBelowAndSkipsOtherCodes()
+    public void TickWritesProfitAgainstCostRedAboveBlueBelowAndSkipsOtherCodes()
     {
         RecordInfo record = Start();
         Tick(record);
@@ -66,7 +66,7 @@ public class JobTests : Ui
     }
 
     [Test]
-    public void Job5_CurrentTipClickForEndedTermShowsTermMessageAndBuyVip()
+    public void CurrentTipClickForEndedTermShowsTermMessageAndBuyVip()
     {
         RecordInfo record = Start();
         ClickRow(record, "listView1", 0);
@@ -77,7 +77,7 @@ public class JobTests : Ui
     }
 
     [Test]
-    public void Job6_ClosedPositionClickListsItsOperations()
+    public void ClosedPositionClickListsItsOperations()
     {
         RecordInfo record = Start();
         ClickRow(record, "listView3", 0);
@@ -90,7 +90,7 @@ public class JobTests : Ui
     }
 
     [Test]
-    public void Job7_OperationClickOpensStockForm()
+    public void OperationClickOpensStockForm()
     {
         RecordInfo record = Start();
         ClickRow(record, "listView3", 0);
@@ -101,7 +101,7 @@ public class JobTests : Ui
     }
 
     [Test]
-    public void Job8_SearchPutsDetectionInMainWindow()
+    public void SearchPutsDetectionInMainWindow()
     {
         RecordInfo record = Start();
         Find<TextBox>(record, "stockCode").Text = "600036";
@@ -113,7 +113,7 @@ public class JobTests : Ui
     }
 
     [Test]
-    public void Job9_ServerDownAtStartShowsTimeoutAndEnds()
+    public void ServerDownAtStartShowsTimeoutAndEnds()
     {
         StrURL.url = "down.invalid";
         typeof(MainFrame).Assembly.EntryPoint.Invoke(null, null);
