@@ -158,9 +158,9 @@ namespace dalroTix.MainForm
                 Stream streamReceive = response.GetResponseStream();
                 Encoding encoding = Encoding.Default;
                 StreamReader streamReaderhiss = new StreamReader(streamReceive, encoding); 
-                string doucument = streamReaderhiss.ReadToEnd();
+                string document = streamReaderhiss.ReadToEnd();
                 response.Close();
-                List<Stock> tb = getStockHiss(doucument);
+                List<Stock> tb = getStockHiss(document);
                 foreach (Stock stock in tb)
                 {
                     ListViewItem list = new ListViewItem(stock.Time);
@@ -466,9 +466,9 @@ namespace dalroTix.MainForm
                 WebClient wc = new WebClient();
                 wc.Credentials = CredentialCache.DefaultCredentials;
                 Byte[] AllData = wc.DownloadData(url);
-                string doucument = Encoding.Default.GetString(AllData);
-                doucument = doucument.Trim();
-                String[] str = doucument.Split('"');
+                string document = Encoding.Default.GetString(AllData);
+                document = document.Trim();
+                String[] str = document.Split('"');
                 String DetailsStr = str[1];
                 data = DetailsStr.Split(',');
                 return data;
@@ -709,9 +709,9 @@ namespace dalroTix.MainForm
                     HttpWebResponse response = (HttpWebResponse)request.GetResponse();
                     Stream streamReceive = response.GetResponseStream();
                     StreamReader streamReaderhiss = new StreamReader(streamReceive, Encoding.Default);
-                    string doucument = streamReaderhiss.ReadToEnd();
+                    string document = streamReaderhiss.ReadToEnd();
                     response.Close();
-                    List<Stock> tb = getStockHiss(doucument);
+                    List<Stock> tb = getStockHiss(document);
                     foreach (Stock stock in tb)
                     {
                         ListViewItem list = new ListViewItem(stock.Time);
