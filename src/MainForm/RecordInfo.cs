@@ -367,9 +367,9 @@ namespace dalroTix.MainForm
                 String states = time.Replace(' ', ',');
                 this.stockCode.Text = stockscode;
                 listView2.Items.Clear(); 
-                ImageList imgListView1 = new ImageList();
-                imgListView1.ImageSize = new Size(2, 20);
-                listView3.SmallImageList = imgListView1;
+                ImageList imgListView3 = new ImageList();
+                imgListView3.ImageSize = new Size(2, 20);
+                listView3.SmallImageList = imgListView3;
                 string url = "http://" + StrURL.url + ":8000/talvorio/RecordInfo.jsp?timestate=" + states + "";
                 WebRequest request = WebRequest.Create(url);
                 request.Credentials = CredentialCache.DefaultCredentials;
@@ -416,9 +416,9 @@ namespace dalroTix.MainForm
         {
             try
             {
-                ImageList imgListView1 = new ImageList();
-                imgListView1.ImageSize = new Size(2, 20);
-                listView2.SmallImageList = imgListView1;
+                ImageList imgListView2 = new ImageList();
+                imgListView2.ImageSize = new Size(2, 20);
+                listView2.SmallImageList = imgListView2;
                 int selectedIndex = listView2.SelectedItems[0].Index;
                 String code = listView2.Items[selectedIndex].SubItems[1].Text.ToString().Trim();
                 String time = listView2.Items[selectedIndex].SubItems[0].Text.ToString().Trim();
