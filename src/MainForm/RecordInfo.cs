@@ -425,14 +425,14 @@ namespace dalroTix.MainForm
                 String name = listView2.Items[selectedIndex].SubItems[2].Text.ToString().Trim();
                 String price = listView2.Items[selectedIndex].SubItems[3].Text.ToString().Trim();
                 String percent = listView2.Items[selectedIndex].SubItems[4].Text.ToString().Trim();
-                Stock sts = new Stock();
-                sts.Time = time;
-                sts.Code = code;
-                sts.Price = price;
-                sts.Codename = name;
-                sts.Gushu = percent;
-                StockForm stock = new StockForm(sts);
-                stock.Show();
+                Stock stock = new Stock();
+                stock.Time = time;
+                stock.Code = code;
+                stock.Price = price;
+                stock.Codename = name;
+                stock.Gushu = percent;
+                StockForm stockForm = new StockForm(stock);
+                stockForm.Show();
             }
             catch (Exception)
             { }
